@@ -52,6 +52,7 @@ namespace UnityEngine {
 	// so what one run saves the next run reads.
 	public static class PlayerPrefs {
 		const string file = "PlayerPrefs.txt";
+		static readonly Dictionary<string, int> values = Load();
 
 		static Dictionary<string, int> Load() {
 			if (!File.Exists(file))
@@ -64,11 +65,10 @@ namespace UnityEngine {
 
 		// A key never saved reads 0.
 		public static int GetInt(string key) {
-			return Load().TryGetValue(key, out int value) ? value : 0;
+			return values.TryGetValue(key, out int value) ? value : 0;
 		}
 
 		public static void SetInt(string key, int value) {
-			Dictionary<string, int> values = Load();
 			values[key] = value;
 			File.WriteAllLines(file, values.Select(pair => pair.Key + "=" + pair.Value));
 		}
