@@ -594,9 +594,7 @@ public class LevelController : MonoBehaviour {
 
         audioSource = GetComponent<AudioSource>();
 
-        // The extra parentheses do not change anything; this is the same check for "level9" used
-        // by the other levels.
-        if ((PlayerPrefs.GetInt("level9")==1)) { 
+        if (PlayerPrefs.GetInt("level9")==1) { 
         PlayerPrefs.SetInt("LevelCount", 10);
         LevelSelection.SetActive(false);
         CharacterSelection.SetActive(true);
